@@ -1,0 +1,9 @@
+namespace MIBERA.Workflow.DocumentBase
+{
+    /// <summary>
+    /// A document that a workflow routes; the host assigns it to the workflow's Document property.
+    /// </summary>
+    public interface IDocument
+    {
+    }
+}
