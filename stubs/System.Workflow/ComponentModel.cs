@@ -108,20 +108,15 @@ namespace System.Workflow.ComponentModel
 
     public sealed class ActivityExecutionContext : IServiceProvider
     {
-        private readonly WorkflowInstance instance;
-
         internal ActivityExecutionContext(WorkflowInstance instance, Activity activity)
         {
-            this.instance = instance;
+            this.WorkflowInstance = instance;
             this.Activity = activity;
         }
 
         public Activity Activity { get; }
 
-        internal WorkflowInstance WorkflowInstance
-        {
-            get { return this.instance; }
-        }
+        internal WorkflowInstance WorkflowInstance { get; }
 
         public T GetService<T>()
         {
@@ -134,23 +129,23 @@ namespace System.Workflow.ComponentModel
             {
                 return new WorkflowQueuingService(this);
             }
-            return this.instance.WorkflowRuntime.GetService(serviceType);
+            return this.WorkflowInstance.WorkflowRuntime.GetService(serviceType);
         }
 
         public void ExecuteActivity(Activity activity)
         {
-            this.instance.Schedule(activity);
+            this.WorkflowInstance.Schedule(activity);
         }
 
         public void CloseActivity()
         {
             if (this.Activity.Parent == null)
             {
-                this.instance.WorkflowRuntime.OnCompleted(this.instance);
+                this.WorkflowInstance.WorkflowRuntime.OnCompleted(this.WorkflowInstance);
             }
             else
             {
-                this.Activity.Parent.OnChildClosed(new ActivityExecutionContext(this.instance, this.Activity.Parent), this.Activity);
+                this.Activity.Parent.OnChildClosed(new ActivityExecutionContext(this.WorkflowInstance, this.Activity.Parent), this.Activity);
             }
         }
     }
